@@ -54,10 +54,8 @@ public class Scene
 public class MainMenuScene : Scene
 {
 	public Light light;
-	public InitialSceneLoader loader;
 	public UILabel totalScoreLabel;
 	public DailyRewards rewards;
-	public Panel_Color panelColor;
 	public UISprite[] panels = new UISprite[14];
 	public SpinWheel wheel;
 	public UILabel spinLabel;
@@ -66,7 +64,7 @@ public class MainMenuScene : Scene
 
 	public MainMenuScene (string name = "MainMenu") : base(name)
 	{
-		loader = Add("Inital Backgorund").AddComponent<InitialSceneLoader>();
+		InitialSceneLoader loader = Add("Inital Backgorund").AddComponent<InitialSceneLoader>();
 		loader.nextSceneName = "Arabalar_Yeni";
 		GameObject spot = Add("Spot Far");
 		light = spot.AddComponent<Light>();
@@ -77,7 +75,7 @@ public class MainMenuScene : Scene
 		total.AddComponent<TotalScore>();
 
 		rewards = Add("Daily Rewards").AddComponent<DailyRewards>();
-		panelColor = Add("Daily Panels").AddComponent<Panel_Color>();
+		Panel_Color panelColor = Add("Daily Panels").AddComponent<Panel_Color>();
 		for (int i = 0; i < panels.Length; i++)
 		{
 			panels[i] = Add("Day " + (i + 1)).AddComponent<UISprite>();
