@@ -27,7 +27,7 @@ public class TotalScore : MonoBehaviour {
         // frame, and an empty string on the very first frame.
         totalScoreLabel.text = totalScoreText;
 
-        // Once "#,##" is applied, a total of 0 gives an empty label, not "0".
-        totalScoreText = GetTotalscore().ToString("#,##");
+        // "#,##0" groups thousands and still shows a total of 0 as "0".
+        totalScoreText = GetTotalscore().ToString("#,##0");
     }
 }
