@@ -2,14 +2,14 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>The rules and branches that the jobs rest on.</summary>
+/// <summary>The rules and branches that the scripts rest on.</summary>
 public class PayoutRules
 {
 	[Fact]
 	public void PrizeIsAddedToATotalAlreadySaved ()
 	{
 		PlayerPrefs.SetInt("Total Score", 1000);
-		JobTests.Finished("Monza + 2", 2);
+		ScriptTests.Finished("Monza + 2", 2);
 		Assert.Equal(8200, PlayerPrefs.GetInt("Total Score"));
 	}
 
@@ -17,7 +17,7 @@ public class PayoutRules
 	public void FourthOrLowerPlacePaysTheFourthPrize ()
 	{
 		PlayerPrefs.SetInt("Total Score", 0);
-		JobTests.Finished("Pist_Yagmur", 6);
+		ScriptTests.Finished("Pist_Yagmur", 6);
 		Assert.Equal(1200, PlayerPrefs.GetInt("Total Score"));
 	}
 
@@ -25,7 +25,7 @@ public class PayoutRules
 	public void SceneThatIsNoTrackPaysNothingAndLeavesTheResultLabels ()
 	{
 		PlayerPrefs.SetInt("Total Score", 0);
-		TrackScene track = JobTests.Finished("CarChooseScene_Deneme", 1);
+		TrackScene track = ScriptTests.Finished("CarChooseScene_Deneme", 1);
 		Assert.Equal(0, PlayerPrefs.GetInt("Total Score"));
 		Assert.Null(track.manager.textStNdRd.text);
 		Assert.Null(track.manager.textKazPara.text);
@@ -41,7 +41,7 @@ public class ResultTextRules
 	[InlineData(5, "th", "800")]
 	public void PlaceGetsItsSuffixAndTheTracksPrize (int place, string suffix, string prize)
 	{
-		TrackScene track = JobTests.Finished("Pist_Gece_lightmap", place);
+		TrackScene track = ScriptTests.Finished("Pist_Gece_lightmap", place);
 		Assert.Equal((suffix, prize), (track.manager.textStNdRd.text, track.manager.textKazPara.text));
 	}
 }
@@ -81,11 +81,11 @@ public class MenuRules
 		menu.Frames();
 		menu.rewards.lastReward = 15;
 		menu.Frames();
-		Assert.Equal(JobTests.Colours(3), menu.panels.Select(p => p.color));
+		Assert.Equal(ScriptTests.Colours(3), menu.panels.Select(p => p.color));
 
 		menu.rewards.lastReward = 14;
 		menu.Frames();
-		Assert.Equal(JobTests.Colours(0), menu.panels.Select(p => p.color));
+		Assert.Equal(ScriptTests.Colours(0), menu.panels.Select(p => p.color));
 	}
 
 	[Fact]
@@ -105,7 +105,7 @@ public class MenuRules
 	[Fact]
 	public void LockedTrackKeepsItsLockScreenWhileAnUnlockedOneIsHidden ()
 	{
-		JobTests.Unlock(4);
+		ScriptTests.Unlock(4);
 		MainMenuScene menu = new MainMenuScene();
 		menu.Begin();
 		menu.Frames();

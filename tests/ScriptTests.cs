@@ -5,8 +5,8 @@ using Xunit;
 // The engine stand-in keeps its state in statics, as the engine does.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-/// <summary>One test for each job of the scripts, run through the scenes as the example builds them.</summary>
-public class JobTests
+/// <summary>One test for each thing the scripts do, run through the scenes as the example builds them.</summary>
+public class ScriptTests
 {
 	internal static TrackScene Finished (string scene, int place)
 	{
